@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class botonapagar : MonoBehaviour
+{
+    void OnMouseDown()
+    {
+        Application.Quit();
+    }
+}
