@@ -23,20 +23,21 @@ Console.WriteLine("fin");
 
 public static class Escena
 {
-    // Crea los objetos de la escena con los campos que pondría el inspector de Unity
+    // Crea la escena con los campos que pondría el inspector
     public static void Crear()
     {
         var logo = new GameObject("logo");
         var boton = new GameObject("Button");
         var escudo = new GameObject("Escudo");
         var cancha = new GameObject("cancha");
-        new GameObject("UIgame").AddComponent<code>();
+        var ui = new GameObject("UIgame");
+        ui.AddComponent<code>();
         var animaciones = new GameObject[5];
         var videos = new VideoPlayer[5];
         for (var i = 1; i <= 4; i++)
         {
             animaciones[i] = Oculto("animacion0" + i);
-            videos[i] = animaciones[i].AddComponent<VideoPlayer>();
+            videos[i] = ui.AddComponent<VideoPlayer>();
             videos[i].frameCount = 96; // 3 s
         }
         var patear = Oculto("ButtonPatear");

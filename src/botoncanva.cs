@@ -18,7 +18,7 @@ public class botoncanva : MonoBehaviour
     {
         int indice = 0;
         videoPlayer.frame = indice; // Establecer en el índice del fotograma deseado
-        videoPlayer.Play(); // Iniciar la reproducción del vídeo
+        videoPlayer.Pause(); // Pausar el vídeo hasta pulsar el botón
         videoPlayer.loopPointReached += OnVideoFinished;
     }
 

@@ -80,7 +80,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Video
 {
-    // Clip en blanco: solo su largo. Avanza un fotograma por cada uno del motor
+    // Clip en blanco: solo su largo
     public class VideoPlayer : MonoBehaviour
     {
         public long frame, frameCount;
@@ -88,6 +88,7 @@ namespace UnityEngine.Video
         public event Action<VideoPlayer> loopPointReached;
 
         public void Play() => reproduciendo = true;
+        public void Pause() => reproduciendo = false;
 
         void Update()
         {

@@ -28,6 +28,7 @@ public class PenalTest
     [Fact]
     public void IniciarPasaDeLaPortadaALaFlecha()
     {
+        Esperar(3);
         Motor.Fotograma("ButtonPatear");
         Assert.Equal(Portada, Escena.Visibles());
         Motor.Fotograma("Button");
