@@ -16,8 +16,7 @@ public class botoncanva : MonoBehaviour
 
     private void Start()
     {
-        int indice = 0;
-        videoPlayer.frame = indice; // Establecer en el índice del fotograma deseado
+        videoPlayer.frame = 0; // Establecer en el índice del fotograma deseado
         videoPlayer.Pause(); // Pausar el vídeo hasta pulsar el botón
         videoPlayer.loopPointReached += OnVideoFinished;
     }
